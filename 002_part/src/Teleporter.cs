@@ -5,6 +5,13 @@ using TheForest;
 
 internal partial class Teleporter : MonoBehaviour
 {
+    private bool Initialized, TPToggle;
+    private float dist;
+    private Vector3 jumppos;
+    private Camera camera;
+    private GUIStyle background, labelStylePos;
+
+    [ModAPI.Attributes.ExecuteOnGameStart]
     private static void Init()
     {
         GameObject go = new GameObject("__Teleport__");
