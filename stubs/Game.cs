@@ -48,7 +48,8 @@ static class Game
             if (method.IsDefined(typeof(ModAPI.Attributes.ExecuteOnGameStart))) method.Invoke(null, null);
         if (args[0] == "host")
         {
-            Console.WriteLine($"Lobby for {new MPPlayerCap.Main { _hostMaxPlayers = args.ElementAtOrDefault(1) }.Host()} players");
+            var host = new MPPlayerCap.Main { _hostMaxPlayers = args.ElementAtOrDefault(1) };
+            Console.WriteLine($"Lobby for {host.Host()} players, shown {host._lobbySetupScreen._playerCountInput.value}");
             return;
         }
         var at = args.Skip(1).Select(float.Parse).ToArray();

@@ -9,7 +9,7 @@ namespace MPPlayerCap {
                 // Non-numeric or out-of-int-range text throws and lands in the catch; valid
                 // numbers are held to 2..100.
                 playerCount = Mathf.Clamp(int.Parse(_hostMaxPlayers), 2, 100);
-                _lobbySetupScreen._playerCountInput.value = "100";
+                _lobbySetupScreen._playerCountInput.value = playerCount.ToString();
             } catch {
                 // Any parse failure, including null text, falls back to four players.
                 playerCount = 4;
